@@ -106,8 +106,7 @@ namespace PropRobo2Analyzer
 
         public void Add( ROIRecordingInfo roiRecInfo )
         {
-            // The passed object is ignored; a fresh default info is always stored.
-            AllAdditionalROIRecInfos.Add( new ROIRecordingInfo() );
+            AllAdditionalROIRecInfos.Add( roiRecInfo );
         }
 
 

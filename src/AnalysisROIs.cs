@@ -336,6 +336,7 @@ namespace PropRobo2Analyzer
         {
             foreach( ROI r in AllAnalysisRegions.AllAnalysisROIList )
             {
+                Debug.WriteLine( GetDebugROIInfo( r ) );
             }
         }
 

@@ -21,6 +21,7 @@ namespace PropRobo2Analyzer
 
         public void DebugDump()
         {
+            Debug.WriteLine( string.Format( "min: {0}, max: {1}, avg: {2}, area: {3}", Minimum, Maximum, Average, Area ) );
         }
 
 

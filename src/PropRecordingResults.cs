@@ -106,6 +106,7 @@ namespace PropRobo2Analyzer
             {
                 foreach ( AnalyzerResult r in p.Value.RecordingResults )
                 {
+                    r.DebugDump();
                 }
             }
         }

@@ -139,6 +139,10 @@ namespace PropRobo2Analyzer.Tests
             Assert.True( rois.IsValidGilsonTube( 1 ) );
             info.GilsonSlot = -1;
             Assert.False( rois.IsValidGilsonTube( 1 ) );
+
+            ROIRecordingInfo given = new ROIRecordingInfo();
+            rois.AllROIRecInfos.Add( given );
+            Assert.Same( given, rois.GetAdditionalROIRecordingInfo( 2 ) );
         }
     }
 }

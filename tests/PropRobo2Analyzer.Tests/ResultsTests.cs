@@ -1,3 +1,5 @@
+using System.Diagnostics;
+using System.IO;
 using Xunit;
 
 namespace PropRobo2Analyzer.Tests
@@ -61,6 +63,39 @@ namespace PropRobo2Analyzer.Tests
 
             results.Clear();
             Assert.Equal( 0, results.GetResultCount() );
+        }
+
+
+        [Fact]
+        public void DebugDumpsWriteEachRegionAndResult()
+        {
+            StringWriter output = new StringWriter();
+            TextWriterTraceListener listener = new TextWriterTraceListener( output );
+            Trace.Listeners.Add( listener );
+            try
+            {
+                AnalysisROIs rois = new PropAnalyzer().AllROIs;
+                rois.SetAnalysisROI( 1000, 2000 );
+                rois.AddAdditionalAnalysisROI( 3000, 4000 );
+                rois.DebugDump();
+
+                PropRecordingResults results = new PropRecordingResults();
+                results.AddNewWell( 1 );
+                AnalyzerResult res = new AnalyzerResult();
+                res.AddRoiResult( MakeResult( 10 ) );
+                results.AddResult( 1, res );
+                results.DebugDump();
+            }
+            finally
+            {
+                Trace.Listeners.Remove( listener );
+            }
+
+            string text = output.ToString();
+            Assert.Contains( "l: 1, r; 2", text );
+            Assert.Contains( "l: 3, r; 4", text );
+            Assert.Contains( "min: 0, max: 0, avg: 0, area: 0", text );
+            Assert.Contains( "min: 10, max: 13, avg: 16, area: 17", text );
         }
     }
 }
