@@ -51,7 +51,7 @@ namespace PropRobo2Analyzer
         /// </summary>
         public int GetIndex( int sampleRate )
         {
-            return( ( int )( ( ( Int64 )Position * sampleRate ) / 1000000L ) );
+            return( ( int )( ( Position * sampleRate ) / 1000000L ) );
         }
 
 

@@ -82,13 +82,13 @@ namespace PropRobo2Analyzer
         /// </summary>
         public int GetLeftIndex( int sampleRate )
         {
-            return( ( int )( ( ( Int64 )Left * sampleRate ) / 1000000L ) );
+            return( ( int )( ( Left * sampleRate ) / 1000000L ) );
         }
 
 
         public int GetRightIndex( int sampleRate )
         {
-            return( ( int )( ( ( Int64 )Right * sampleRate ) / 1000000L ) );
+            return( ( int )( ( Right * sampleRate ) / 1000000L ) );
         }
     }
 }
