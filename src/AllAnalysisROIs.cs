@@ -21,8 +21,7 @@ namespace PropRobo2Analyzer
         public AllAnalysisROIs()
         {
             AllAnalysisROIList = new List<ROI>();
-            ROI r = new ROI( 0, 0, 0, EnROIType.DataAnalysis ); // create standard ROI
-            AllAnalysisROIList.Add( r );
+            AllAnalysisROIList.Add( new ROI( AnalyzerResult.STD_ANALYSIS_ROI, 0, 0, EnROIType.DataAnalysis ) ); // create standard ROI
         }
 
 

@@ -45,8 +45,7 @@ namespace PropRobo2Analyzer
         public AllROIRecordingInfos()
         {
             AllAdditionalROIRecInfos = new List<ROIRecordingInfo>();
-            ROIRecordingInfo r = new ROIRecordingInfo();
-            AllAdditionalROIRecInfos.Add( r );
+            AllAdditionalROIRecInfos.Add( new ROIRecordingInfo() );
         }
 
 

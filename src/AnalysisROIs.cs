@@ -172,15 +172,13 @@ namespace PropRobo2Analyzer
         /// </summary>
         public DefaultROIValues GetDefaultROIValues()
         {
-            DefaultROIValues ret = new DefaultROIValues(
+            return( new DefaultROIValues(
                 BaselineROI.Left,
                 BaselineROI.Right,
                 AllAnalysisRegions.GetAnalysisROI().Left,
                 AllAnalysisRegions.GetAnalysisROI().Right,
                 DriftCursorLeft.Position,
-                DriftCursorRight.Position );
-
-            return( ret );
+                DriftCursorRight.Position ) );
         }
 
 
@@ -344,8 +342,7 @@ namespace PropRobo2Analyzer
         public string GetDebugROIInfo( ROI roi )
         {
             // Divides by 1000, so with positions in microseconds the output is in milliseconds.
-            string ret = string.Format( "l: {0}, r; {1}", roi.Left / 1000, roi.Right / 1000 );
-            return( ret );
+            return( string.Format( "l: {0}, r; {1}", roi.Left / 1000, roi.Right / 1000 ) );
         }
 
     }

@@ -55,9 +55,8 @@ namespace PropRobo2Analyzer
 
         public AnalyzerResult()
         {
-            ROIResult r = new ROIResult();
             ROIResults = new List<ROIResult>();
-            ROIResults.Add( r );
+            ROIResults.Add( new ROIResult() );
         }
 
 
