@@ -292,7 +292,7 @@ namespace PropRobo2Analyzer
             int i = 0;
             foreach(ROI r in AllAnalysisRegions.AllAnalysisROIList)
             {
-                if( i != 0 )
+                if( i != AnalyzerResult.STD_ANALYSIS_ROI )
                 {
                     target.SetAdditionalAnalysisROI( i,
                         AllAnalysisRegions.AllAnalysisROIList[i].Left,
@@ -319,7 +319,7 @@ namespace PropRobo2Analyzer
             int i = 0;
             foreach(ROI r in AllAnalysisRegions.AllAnalysisROIList)
             {
-                if( i != 0 )
+                if( i != AnalyzerResult.STD_ANALYSIS_ROI )
                 {
                     target.AddAdditionalAnalysisROI( AllAnalysisRegions.AllAnalysisROIList[i].Left,
                                                      AllAnalysisRegions.AllAnalysisROIList[i].Right );
